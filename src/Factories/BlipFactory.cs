@@ -1,0 +1,18 @@
+using DocumentFormat.OpenXml.Drawing;
+
+namespace Talmelix.Export.Word.Factories;
+
+public static class BlipFactory
+{
+    public static Blip Create(
+        string embedId,
+        BlipCompressionValues? compressionState)
+    {
+        var element = new Blip()
+        {
+            Embed = embedId,
+            CompressionState = compressionState.HasValue ? compressionState.Value : null
+        };
+        return element;
+    }
+}

@@ -1,0 +1,39 @@
+using DocumentFormat.OpenXml.Wordprocessing;
+using System;
+
+namespace Talmelix.Export.Word.Factories;
+
+/// <summary>
+/// Frabrika, provádějící úkol <see cref="TableBorders"/>.
+/// </summary>
+public static class TableBordersFactory
+{
+    /// <summary>
+    /// Vytvoří <see cref="TableBorders"/>.
+    /// </summary>
+    /// <param name="style">Styl.</param>
+    /// <param name="size">Velikost.</param>
+    /// <param name="space">Mezera.</param>
+    /// <param name="color">Barva.</param>
+    /// <returns><see cref="TableBorders"/>.</returns>
+    public static TableBorders Create(BorderValues style, uint size = 4, uint space = 0, string color = "Auto") =>
+        new
+        (
+            BorderFactory.CreateTop(style, size, space, color),
+            BorderFactory.CreateLeft(style, size, space, color),
+            BorderFactory.CreateBottom(style, size, space, color),
+            BorderFactory.CreateRight(style, size, space, color),
+            BorderFactory.CreateInsideHorizontal(style, size, space, color),
+            BorderFactory.CreateInsideVertical(style, size, space, color)
+        );
+
+    /// <summary>
+    /// Vytvoří <see cref="TableBorders"/>.
+    /// </summary>
+    /// <param name="size">Velikost.</param>
+    /// <param name="space">Mezera.</param>
+    /// <param name="color">Barva.</param>
+    /// <returns><see cref="TableBorders"/>.</returns>
+    public static TableBorders CreateSingle(uint size = 4, uint space = 0, string color = "Auto") =>
+        Create(BorderValues.Single, size, space, color);
+}
