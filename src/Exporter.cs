@@ -1,3 +1,4 @@
+using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Packaging;
 using DocumentFormat.OpenXml.Wordprocessing;
 using Talmelix.Export.Word.Factories;
@@ -113,7 +114,7 @@ public abstract class Exporter<T>
             }
 
             var footerPart = mainPart.AddNewPart<FooterPart>();
-            footerPart.Footer = FooterFactory.Create(HeaderNamespaces, Ignorable);
+            footerPart.Footer = FooterFactory.Create(FooterNamespaces, Ignorable);
             if (footerPart?.RootElement == null)
             {
                 return [];

@@ -6,6 +6,7 @@ public sealed class FooterReferenceFactory
 {
     public static FooterReference Create(string headerPartId) => new()
     {
-        Id = headerPartId
+        Id = headerPartId,
+        Type = HeaderFooterValues.Default
     };
 }

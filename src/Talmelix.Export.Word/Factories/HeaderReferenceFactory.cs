@@ -15,6 +15,7 @@ public static class HeaderReferenceFactory
     public static HeaderReference Create(string headerPartId) =>
         new()
         {
-            Id = headerPartId
+            Id = headerPartId,
+            Type = HeaderFooterValues.Default
         };
 }

@@ -51,9 +51,6 @@ public static class RunFactory
         FieldCharValues? fieldCharValue = null
     )
     {
-        // Adjust tab.
-        if (tab) CreateTab();
-
         // Adjust text.
         if (string.IsNullOrEmpty(text))
             text = nullUnderscores ? new('_', underscoreCount) : string.Empty;
@@ -75,11 +72,14 @@ public static class RunFactory
 
         Run element = new(properties);
 
+        // Adjust tab.
+        if (tab) element.Append(new TabChar());
+
         // Adjust text.
         if (breakBeforeText) element.Append(BreakFactory.CreateStandart());
 
         if (fieldCode)
-            element.Append(FieldCodeFactory.Create(text));
+            element.Append(FieldCodeFactory.Create(text, DocumentFormat.OpenXml.SpaceProcessingModeValues.Preserve));
 
         else if (fieldCharValue is not null)
             element.Append(FieldCharFactory.Create((FieldCharValues)fieldCharValue));

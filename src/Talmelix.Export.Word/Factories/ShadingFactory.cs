@@ -19,7 +19,7 @@ public static class ShadingFactory
     {
         Val = val,
         Color = color,
-        Fill = fill
+        Fill = fill is null ? null : new(fill)
     };
 
     /// <summary>
