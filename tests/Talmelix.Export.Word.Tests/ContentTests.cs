@@ -1,4 +1,5 @@
 using DocumentFormat.OpenXml;
+using DocumentFormat.OpenXml.Validation;
 using DocumentFormat.OpenXml.Wordprocessing;
 using Talmelix.Export.Word.Factories;
 using static Talmelix.Export.Word.Tests.TestExporter;
@@ -21,10 +22,11 @@ public class ContentTests
         Assert.Equal("100", properties.SpacingBetweenLines!.After!.Value);
         Assert.Equal("50", properties.SpacingBetweenLines!.Before!.Value);
         Assert.Equal(JustificationValues.Center, properties.GetFirstChild<Justification>()!.Val!.Value);
-        Assert.Contains(properties.ChildElements, x => x.LocalName == "b");
-        Assert.Contains(properties.ChildElements, x => x.LocalName == "i");
+        Assert.NotNull(properties.ParagraphMarkRunProperties!.GetFirstChild<Bold>());
+        Assert.NotNull(properties.ParagraphMarkRunProperties!.GetFirstChild<Italic>());
         Assert.Equal(2, properties.NumberingProperties!.NumberingLevelReference!.Val!.Value);
         Assert.Equal(9000, properties.GetFirstChild<Tabs>()!.GetFirstChild<TabStop>()!.Position!.Value);
+        Assert.Empty(new OpenXmlValidator().Validate(paragraphs[0]));
         var spacing = paragraphs[1].ParagraphProperties!.SpacingBetweenLines!;
         Assert.Null(spacing.After);
         Assert.Equal("0", spacing.Before!.Value);

@@ -36,22 +36,24 @@ public static class ParagraphPropertiesFactory
             if (applySpacingAfter) spacing.After = spacingAfter;
             if (applySpacingBefore) spacing.Before = spacingBefore;
 
-            properties.Append(spacing);
+            properties.SpacingBetweenLines = spacing;
         }
 
         if (numberingLevel is not null)
             properties.NumberingProperties = NumberingPropertiesFactory.Create(((int)numberingLevel));
 
-        if (bold) properties.Append(new Bold());
-        if (boldScripts) properties.Append(new BoldComplexScript());
-        if (italic) properties.Append(new Italic());
-        if (italicScripts) properties.Append(new ItalicComplexScript());
-        if (justificationCenter) properties.Append(JustificationFactory.CreateCenter());
+        ParagraphMarkRunProperties mark = new();
+        if (bold) mark.Append(new Bold());
+        if (boldScripts) mark.Append(new BoldComplexScript());
+        if (italic) mark.Append(new Italic());
+        if (italicScripts) mark.Append(new ItalicComplexScript());
+        if (mark.HasChildren) properties.ParagraphMarkRunProperties = mark;
+        if (justificationCenter) properties.Justification = JustificationFactory.CreateCenter();
 
         if (stops is not null && stops.Length != 0)
         {
             Tabs tabs = new(stops);
-            properties.Append(tabs);
+            properties.Tabs = tabs;
         }
 
         return properties;
