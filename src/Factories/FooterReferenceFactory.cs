@@ -4,9 +4,9 @@ namespace Talmelix.Export.Word.Factories;
 
 public sealed class FooterReferenceFactory
 {
-    public static FooterReference Create(string headerPartId) => new()
+    public static FooterReference Create(string footerPartId) => new()
     {
-        Id = headerPartId,
+        Id = footerPartId,
         Type = HeaderFooterValues.Default
     };
 }

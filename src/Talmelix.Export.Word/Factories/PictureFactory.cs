@@ -29,8 +29,8 @@ public static class PictureFactory
     {
         Picture element = new();
 
-        foreach (KeyValuePair<string, string> namespaces in _namespaces)
-            element.NamespaceDeclarations.Append(namespaces);
+        foreach (KeyValuePair<string, string> namespacePair in _namespaces)
+            element.NamespaceDeclarations.Append(namespacePair);
 
         Array.ForEach(children, x => element.Append(x));
 
