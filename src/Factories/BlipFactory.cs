@@ -11,7 +11,7 @@ public static class BlipFactory
         var element = new Blip()
         {
             Embed = embedId,
-            CompressionState = compressionState.HasValue ? compressionState.Value : null
+            CompressionState = compressionState
         };
         return element;
     }

@@ -40,7 +40,7 @@ public static class ParagraphPropertiesFactory
         }
 
         if (numberingLevel is not null)
-            properties.NumberingProperties = NumberingPropertiesFactory.Create(((int)numberingLevel));
+            properties.NumberingProperties = NumberingPropertiesFactory.Create(numberingLevel.Value);
 
         ParagraphMarkRunProperties mark = new();
         if (bold) mark.Append(new Bold());

@@ -82,7 +82,7 @@ public static class RunFactory
             element.Append(FieldCodeFactory.Create(text, DocumentFormat.OpenXml.SpaceProcessingModeValues.Preserve));
 
         else if (fieldCharValue is not null)
-            element.Append(FieldCharFactory.Create((FieldCharValues)fieldCharValue));
+            element.Append(FieldCharFactory.Create(fieldCharValue.Value));
 
         else
             element.Append(TextFactory.CreatePreserveSpace(text));
