@@ -131,11 +131,7 @@ public abstract class Exporter<T>
             var sectionProperties = CreateSectionProperties(headerPartId, footerPartId);
             mainPart.Document.Body.Append(sectionProperties);
         }
-        documentStream.Position = 0;
-
-        using var payload = new MemoryStream();
-        documentStream.CopyTo(payload);
-        return payload.ToArray();
+        return documentStream.ToArray();
     }
 
     public virtual SectionProperties CreateSectionProperties(string headerPartId, string footerPartId) => SectionPropertiesFactory.Create(headerPartId, footerPartId, 11906u, 16838u, 426, 386u, 180, 540u, 113u, 708u, 0u);
