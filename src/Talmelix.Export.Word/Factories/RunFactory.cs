@@ -60,7 +60,7 @@ public static class RunFactory
         RunFonts fonts = RunFontsFactory.CreateWithFontFamily(font);
         RunProperties properties = new(fontSize, fonts);
 
-        // Stylize it ("stylizace").
+        // Stylize it.
         if (squared) properties.Border = BorderFactory.Create();
         if (superScript) properties.Append(VerticalTextAlignmentFactory.CreateSuperScript());
         if (subScript) properties.Append(VerticalTextAlignmentFactory.CreateSubScript());
